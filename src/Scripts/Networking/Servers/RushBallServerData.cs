@@ -1,0 +1,6 @@
+[System.Serializable]
+public class RushBallServerData
+{
+    public string ServerIP;
+    public ushort ServerPort;
+}
