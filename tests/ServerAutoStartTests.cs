@@ -16,8 +16,7 @@ public class ServerAutoStartTests
     [Fact]
     public void GetServerDataKeepsInspectorDataWhenDatabaseFails()
     {
-        var script = new ServerAutoStart { BayouTransport = new Bayou(), DatabaseURL = "http://localhost:1/" };
-        script.ServerData = new RushBallServerData { ServerPort = 7770 };
+        var script = new ServerAutoStart { BayouTransport = new Bayou(), DatabaseURL = "http://localhost:1/", ServerData = new RushBallServerData { ServerPort = 7770 } };
         script.GetServerData();
         Assert.Equal(7770, script.BayouTransport._port);
     }
